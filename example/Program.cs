@@ -3,6 +3,7 @@ using System.Linq;
 using Analytics.Events;
 using Analytics.Events.FVC;
 using SplitTesting;
+using Toggling;
 
 namespace Example
 {
@@ -10,6 +11,15 @@ namespace Example
     {
         public static void Main(string[] args)
         {
+            Console.WriteLine("ChooseFormatOnPresetsWindowIncompleteFeature: "
+                + IncompleteFeatures.IsEnabled<ChooseFormatOnPresetsWindowIncompleteFeature>());
+            Console.WriteLine("FixCrashByCustomWatermarkClickFeature: "
+                + IncompleteFeatures.IsEnabled<FixCrashByCustomWatermarkClickFeature>());
+            Console.WriteLine("NoDownloadBasedOnInstallerNameFeature: "
+                + IncompleteFeatures.IsEnabled<NoDownloadBasedOnInstallerNameFeature>());
+            IConfigToggle noDownload = new NoDownloadBuildConfigToggle(args.Contains("NoDownloadBuildConfigToggle"));
+            Console.WriteLine("NoDownloadBuildConfigToggle: " + noDownload.IsEnabled);
+
             var format = args.FirstOrDefault();
             IEvent[] events =
             {

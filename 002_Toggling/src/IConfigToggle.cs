@@ -1,0 +1,5 @@
+namespace Toggling {
+    public interface IConfigToggle {
+        bool IsEnabled { get; }
+    }
+}

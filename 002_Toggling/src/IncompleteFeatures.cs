@@ -1,0 +1,7 @@
+namespace Toggling {
+    public static class IncompleteFeatures {
+        public static bool IsEnabled<T>() where T : CommandLineBasedIncompleteFeature, new() {
+            return new T().IsEnabled;
+        }
+    }
+}

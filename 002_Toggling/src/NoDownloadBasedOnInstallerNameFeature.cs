@@ -1,0 +1,6 @@
+namespace Toggling {
+    public class NoDownloadBasedOnInstallerNameFeature : CommandLineBasedIncompleteFeature {
+        public NoDownloadBasedOnInstallerNameFeature() : base("NoDownloadBasedOnInstallerNameFeature") {
+        }
+    }
+}
