@@ -16,11 +16,10 @@ namespace Toggling
             if (!isEnabled && IncompleteFeatures.IsEnabled<NoDownloadBasedOnInstallerNameFeature>())
             {
                 var installationTimeStamp = GetInstallationTimeStamp();
-                var day = new DateTime(2021, 01, 05);
                 // Any AdditionalContentEnabled value, whatever it holds, counts as a user setting
                 // and blocks the switch.
-                if (!(IsAdditionalContentEnabledKeyExist())
-                    && installationTimeStamp != null && installationTimeStamp.Value >= day)
+                if (!IsAdditionalContentEnabledKeyExist()
+                    && installationTimeStamp != null && installationTimeStamp.Value >= new DateTime(2021, 01, 05))
                      isEnabled = true;
             }
             IsEnabled = isEnabled;
@@ -36,11 +35,10 @@ namespace Toggling
         {
             using (var key = Registry.LocalMachine.OpenSubKey(ProductKeyPath))
             {
-                DateTime value;
                 // A missing key or value yields an empty string, which fails to parse and returns
                 // null, so the switch stays off.
                 return DateTime.TryParse((string)key?.GetValue("InstallationTimeStamp", string.Empty),
-                    CultureInfo.InvariantCulture, DateTimeStyles.None, out value)
+                    CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime value)
                     ? (DateTime?)value
                     : null;
             }
